@@ -9,6 +9,12 @@ packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //'
 # Application.StartupPath is the runner's folder: a copy beside the tests keeps their files there.
 cp -u "$packages"/xunit.runner.console/2.9.3/tools/net452/* "$out"/
 export MONO_IOMAP=all
+data=$(mktemp -d)
+url=$(grep -o 'http://[^"]*' tests/App.config)
+mono stubs/CustomsService/bin/Debug/CustomsService.exe "$url" "$data/customs.db" &
+service=$!
+trap 'kill $service; rm -rf "$data"' EXIT
+sleep 1
 log=$(mktemp)
 xvfb-run -a mono "$out"/xunit.console.exe "$out"/Customs.Tests.dll -parallel none 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}

@@ -171,37 +171,37 @@ WHERE "
             {
                 case "bg_baoshenweituo":
                     SQLStr = @"UPDATE bg_baoshenweituo SET  chekushenhe='" + SqlText(arg_approve) + @"',FEESTATUS= " + chekustatus + @",
-                            FEECHECKID=" + Var.UserID + ",FEECHECKNAME='" + SqlText(Var.Username) + "'"
+                            FEECHECKID=" + Var.Userid + ",FEECHECKNAME='" + SqlText(Var.Username) + "'"
                             + " WHERE Id=" + arg_tableid.ToString();
                     break;
                 case "bg_guodutingchetuoyun":
                     SQLStr = @"UPDATE bg_guodutingchetuoyun SET  chekushenhe='" + SqlText(arg_approve) + @"',FEESTATUS= " + chekustatus + @",
-FEECHECKID=" + Var.UserID + ",FEECHECKNAME='" + SqlText(Var.Username) + "'"
+FEECHECKID=" + Var.Userid + ",FEECHECKNAME='" + SqlText(Var.Username) + "'"
                             + " WHERE Id=" + arg_tableid.ToString();
                     break;
                  case "bg_jianchijinkouchetuoyun":
                      SQLStr = @"UPDATE bg_jianchijinkouchetuoyun SET  chekushenhe='" + SqlText(arg_approve) + @"',FEESTATUS= " + chekustatus + @",
-FEECHECKID=" + Var.UserID + ",FEECHECKNAME='" + SqlText(Var.Username) + "'"
+FEECHECKID=" + Var.Userid + ",FEECHECKNAME='" + SqlText(Var.Username) + "'"
                            + " WHERE Id=" + arg_tableid.ToString();
                     break;
                     case "bg_jianchichukouchetuoyun":
                      SQLStr = @"UPDATE bg_jianchichukouchetuoyun SET  chekushenhe='" + SqlText(arg_approve) + @"',FEESTATUS= " + chekustatus + @",
-FEECHECKID=" + Var.UserID + ",FEECHECKNAME='" + SqlText(Var.Username) + "'"
+FEECHECKID=" + Var.Userid + ",FEECHECKNAME='" + SqlText(Var.Username) + "'"
                            + " WHERE Id=" + arg_tableid.ToString();
                      break;
                 case "bg_kejiancuichuchangjiance":
                      SQLStr = @"UPDATE bg_kejiancuichuchangjiance SET  chekushenhe='" + SqlText(arg_approve) + @"',FEESTATUS= " + chekustatus + @",
-FEECHECKID=" + Var.UserID + ",FEECHECKNAME='" + SqlText(Var.Username) + "'"
+FEECHECKID=" + Var.Userid + ",FEECHECKNAME='" + SqlText(Var.Username) + "'"
                            + " WHERE Id=" + arg_tableid.ToString();
                      break;
                 case "zyxyjdyzmd":
                      SQLStr = @"UPDATE zyxyjdyzmd SET  chekushenhe='" + SqlText(arg_approve) + @"',FEESTATUS= " + chekustatus + @",
-FEECHECKID=" + Var.UserID + ",FEECHECKNAME='" + SqlText(Var.Username) + "'"
+FEECHECKID=" + Var.Userid + ",FEECHECKNAME='" + SqlText(Var.Username) + "'"
                            + " WHERE Id=" + arg_tableid.ToString();
                      break;
                 case "zhyxdl":
                      SQLStr = @"UPDATE zhyxdl SET  chekushenhe='" + SqlText(arg_approve) + @"',FEESTATUS= " + chekustatus + @",
-FEECHECKID=" + Var.UserID + ",FEECHECKNAME='" + SqlText(Var.Username) + "'"
+FEECHECKID=" + Var.Userid + ",FEECHECKNAME='" + SqlText(Var.Username) + "'"
                            + " WHERE Id=" + arg_tableid.ToString();
                      break;
             }

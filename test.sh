@@ -16,7 +16,7 @@ service=$!
 trap 'kill $service; rm -rf "$data"' EXIT
 sleep 1
 log=$(mktemp)
-xvfb-run -a mono "$out"/xunit.console.exe "$out"/Customs.Tests.dll -parallel none 2>&1 | tee "$log"
+xvfb-run -a mono "$out"/xunit.console.exe "$out"/Customs.Tests.dll -parallel none -verbose 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 summary=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' "$log" | tail -1)
 read -r total errors failed skipped <<< "$(echo "$summary" | tr -dc '0-9 ' | tr -s ' ')"

@@ -138,7 +138,7 @@ namespace MyControls
       this.ColVisible.DataPropertyName = "Visible";
       this.ColVisible.FalseValue = "0";
       this.ColVisible.FillWeight = 40F;
-      this.ColVisible.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+      this.ColVisible.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
       this.ColVisible.HeaderText = "顯示";
       this.ColVisible.Name = "Visible";
       this.ColVisible.Resizable = System.Windows.Forms.DataGridViewTriState.True;
@@ -392,7 +392,7 @@ namespace MyControls
       using (SolidBrush b = new SolidBrush(Color.Black)) {
         // The number is 1-based and drawn in the row header.
         e.Graphics.DrawString((e.RowIndex + 1).ToString(),
-              e.InheritedRowStyle.Font,
+              e.InheritedRowStyle.Font ?? MainList.Font,
               b,
               e.RowBounds.Location.X + 10,
               e.RowBounds.Location.Y + 6);

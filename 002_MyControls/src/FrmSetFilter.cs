@@ -539,7 +539,7 @@ namespace MyControls
             using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Black))
             {
                 e.Graphics.DrawString((e.RowIndex + 1).ToString(),
-                     e.InheritedRowStyle.Font, brush,
+                     e.InheritedRowStyle.Font ?? MainList.Font, brush,
                      e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 6);
             }
         }

@@ -189,7 +189,7 @@ namespace MyControls
             this.selec.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
             this.selec.DataPropertyName = "selec";
             this.selec.FalseValue = "false";
-            this.selec.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.selec.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.selec.HeaderText = "是";
             this.selec.Name = "selec";
             this.selec.TrueValue = "true";
@@ -212,7 +212,7 @@ namespace MyControls
             this.Asc.DataPropertyName = "Asc";
             this.Asc.FalseValue = "false";
             this.Asc.FillWeight = 40F;
-            this.Asc.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.Asc.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Asc.HeaderText = "升 序";
             this.Asc.Name = "Asc";
             this.Asc.Resizable = System.Windows.Forms.DataGridViewTriState.True;

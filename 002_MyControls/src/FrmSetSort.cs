@@ -60,7 +60,7 @@ namespace MyControls
             arg_table.Columns.Add("ColText", Type.GetType("System.String"));
             arg_table.Columns.Add("ColName", Type.GetType("System.String"));
             arg_table.Columns.Add("ColSort", Type.GetType("System.Boolean"));
-            arg_table.Columns.Add("Order", Type.GetType("System.Boolean"));
+            arg_table.Columns.Add("Order", Type.GetType("System.Decimal"));
             arg_table.Columns.Add("Asc", Type.GetType("System.Boolean"));
             //讀取原表列相關數據
             foreach (DataGridViewColumn dgc in MyView.Columns)
@@ -153,7 +153,7 @@ namespace MyControls
             using (SolidBrush b = new SolidBrush(Color.Black))
             {
                 e.Graphics.DrawString((e.RowIndex + 1).ToString(),
-                    e.InheritedRowStyle.Font,
+                    e.InheritedRowStyle.Font ?? MainList.Font,
                     b,
                     e.RowBounds.Location.X + 10,
                     e.RowBounds.Location.Y + 6);

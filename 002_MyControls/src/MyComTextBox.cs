@@ -181,11 +181,13 @@ namespace MyControls
             arg_text = arg_text.Replace("'", "''");
             foreach (string str in strs)
             {
-                strFilter += str + " like '%" + arg_text + "%' or ";
+                strFilter += "Convert(" + str + ", 'System.String') like '%" + arg_text + "%' or ";
             }
-            // Joins one LIKE clause per filter column with "or". For SetFilterCol "Code,Name" and
-            // text "ab" this gives "Code like '%ab%' or Name like '%ab%'". The trailing " or " is
-            // removed by Trim followed by TrimEnd of the characters 'o' and 'r'.
+            // Joins one LIKE clause per filter column with "or", each column taken as text so that
+            // number and date columns filter too. For SetFilterCol "Code,Name" and text "ab" this
+            // gives "Convert(Code, 'System.String') like '%ab%' or Convert(Name, ...) like
+            // '%ab%'". The trailing " or " is removed by Trim followed by TrimEnd of the
+            // characters 'o' and 'r'.
             strFilter = strFilter.Trim().TrimEnd("or".ToCharArray());
 
             return strFilter;

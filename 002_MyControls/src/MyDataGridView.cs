@@ -159,9 +159,9 @@ namespace MyControls
 
 
         /// <summary>
-        /// Applies the saved layout from Setting\&lt;form name&gt;&lt;grid name&gt;.xml under the
-        /// startup folder. An incol of 0 hides a column, any other value shows it, and ix sets its
-        /// display position. Columns with no row keep their state. A missing file does nothing, and
+        /// Applies the layout that FrmSetCol saves in ColSetting\&lt;form name&gt;&lt;grid name&gt;.XML
+        /// under the startup folder. A Visible of 0 hides a column, any other value shows it, and
+        /// Order sets its display position. Columns with no row keep their state. A missing file does nothing, and
         /// an error stops the work, leaving columns already changed as they are.
         /// </summary>
         public void SetCol()
@@ -169,9 +169,9 @@ namespace MyControls
             try
             {
                 string path = Application.StartupPath
-                + "\\Setting\\" + this.FindForm().Name + this.Name + ".xml";
+                + "\\ColSetting\\" + this.FindForm().Name + this.Name + ".XML";
                 if (File.Exists(path) == false) { return; }
-                System.Data.DataTable dt = new System.Data.DataTable("col");
+                System.Data.DataTable dt = new System.Data.DataTable("tb_Cols");
                 dt.ReadXml(path);
                 string colname = "";
                 int ix = 0;
@@ -180,10 +180,10 @@ namespace MyControls
                 foreach (DataGridViewColumn dg in this.Columns)
                 {
                     colname = (string)dg.Name;
-                    tdr = dt.Select("colname=" + "'" + colname + "'");
+                    tdr = dt.Select("Colname=" + "'" + colname + "'");
                     if (tdr.Length > 0)
                     {
-                        incol = int.Parse(tdr[0]["incol"].ToString());
+                        incol = int.Parse(tdr[0]["Visible"].ToString());
                         if (incol == 0)
                         {
                             dg.Visible = false;
@@ -192,7 +192,7 @@ namespace MyControls
                         {
                             dg.Visible = true;
                         }
-                        ix = int.Parse(tdr[0]["ix"].ToString());
+                        ix = int.Parse(tdr[0]["Order"].ToString());
                         dg.DisplayIndex = ix;
                     }
                 }
@@ -356,7 +356,7 @@ namespace MyControls
             {
                 using (SolidBrush b = new SolidBrush(Color.Black))
                 {
-                    e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 6);
+                    e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font ?? Font, b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 6);
                 }
             }
             base.OnRowPostPaint(e);
@@ -404,24 +404,25 @@ namespace MyControls
         /// <returns></returns>
         public string ColSort()
         {
-            // Empty unless IsSort is set and Setting\<form name><grid name>_sort.xml exists.
-            // Entries follow ix. An sc value of 升序 gives Asc, and any other value gives Desc.
+            // Empty unless IsSort is set and Views\<form name><grid name>.xml, which FrmSetSort
+            // saves, exists. The ticked rows follow Order. An Asc of true gives Asc, and any other
+            // value gives Desc.
             string sortStr = "";
             if (isSort == true)//如果启用排序
             {
-                string path = Application.StartupPath + "\\Setting\\" + this.FindForm().Name + this.Name + "_sort.xml";
+                string path = Application.StartupPath + "\\Views\\" + this.FindForm().Name + this.Name + ".xml";
                 if (File.Exists(path) == false) { return sortStr; }
-                System.Data.DataTable dt = new System.Data.DataTable("sort");//排序设置
+                System.Data.DataTable dt = new System.Data.DataTable("columns");//排序设置
                 dt.ReadXml(path);
-                dt.DefaultView.Sort = "ix";
-                string sql = "order by isnull(ix,99999)";
-                System.Data.DataRow[] dr = dt.Select(sql, "ix");
+                dt.DefaultView.Sort = "Order";
+                string sql = "selec=true";
+                System.Data.DataRow[] dr = dt.Select(sql, "Order");
                 if (dr.Length > 0)
                 {
                     foreach (DataRow d in dr)
                     {
-                        string SC = d["sc"].ToString();
-                        if (SC == "升序")
+                        string SC = d["Asc"].ToString();
+                        if (SC == "True")
                         {
                             SC = "Asc";
                         }
@@ -431,11 +432,11 @@ namespace MyControls
                         }
                         if (sortStr == "")
                         {
-                            sortStr = d["colname"].ToString() + SC;
+                            sortStr = d["ColName"].ToString() + " " + SC;
                         }
                         else
                         {
-                            sortStr += "," + d["colname"].ToString() + SC;
+                            sortStr += "," + d["ColName"].ToString() + " " + SC;
                         }
                     }
                 }

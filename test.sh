@@ -11,8 +11,9 @@ cp -u "$packages"/xunit.runner.console/2.9.3/tools/net452/* "$out"/
 export MONO_IOMAP=all
 data=$(mktemp -d)
 url=$(grep -o 'http://[^"]*' tests/App.config)
-mono stubs/CustomsService/bin/Debug/CustomsService.exe "$url" "$data/customs.db" &
+(cd "$data" && exec mono "$OLDPWD"/stubs/CustomsService/bin/Debug/CustomsService.exe "$url") &
 service=$!
+export CUSTOMS_SERVICE_DIR="$data"
 trap 'kill $service; rm -rf "$data"' EXIT
 sleep 1
 log=$(mktemp)

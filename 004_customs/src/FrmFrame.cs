@@ -595,7 +595,7 @@ namespace customs
 		/// </summary>
 		private void MainToolBar_Click(object sender, EventArgs e)
 		{
-            string sText = MainToolBar.SelectedItem.text;
+            string sText = MainToolBar.SelectedItem.Text;
             if (sText == "退出系统")
             {
 

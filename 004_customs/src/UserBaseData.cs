@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using VicForm;
-using Customs.Publics;
 using MyControls;
 namespace customs
 {

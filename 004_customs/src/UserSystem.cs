@@ -1,5 +1,5 @@
-using Customs_Bll.Bll;
-using Global_Variable;
+using customs_bll;
+using GlobaVariable;
 using customs.setsystem;
 using MyControls;
 using Placeholders;

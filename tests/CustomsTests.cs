@@ -100,6 +100,20 @@ namespace Customs.Tests
         }
 
         [Fact]
+        public void TheIniReplacesAKeyInItsSectionAndKeepsTheOthers()
+        {
+            BaseOp.WriteIniData("Setup", "CustomName", "海通");
+            BaseOp.WriteIniData("Other", "CustomName", "别处");
+            BaseOp.WriteIniData("Setup", "FrmBackPic", "a.png");
+            BaseOp.WriteIniData("Setup", "CustomName", "华东");
+
+            Assert.Equal(new[] { "[Setup]", "CustomName=华东", "FrmBackPic=a.png", "[Other]", "CustomName=别处" },
+                File.ReadAllLines(Path.Combine(Application.StartupPath, "customs.ini")));
+            Assert.Equal("别处", BaseOp.ReadIniData("Other", "CustomName", ""));
+            Assert.Equal("无", BaseOp.ReadIniData("Setup", "LoginBackUrl", "无"));
+        }
+
+        [Fact]
         public void ToolbarItemsShowTheirModuleInTheFirstTab()
         {
             Gui.Run(() =>

@@ -159,9 +159,10 @@ namespace MyControls
 
 
         /// <summary>
-        /// Applies the layout that FrmSetCol saves in ColSetting\&lt;form name&gt;&lt;grid name&gt;.XML
-        /// under the startup folder. A Visible of 0 hides a column, any other value shows it, and
-        /// Order sets its display position. Columns with no row keep their state. A missing file does nothing, and
+        /// Applies the layout that FrmSetCol saves in
+        /// ColSetting\&lt;form name&gt;&lt;grid name&gt;.XML under the startup folder. A Visible of 0
+        /// hides a column, any other value shows it, and Order sets its display position. Columns
+        /// with no row keep their state. A missing file does nothing, and
         /// an error stops the work, leaving columns already changed as they are.
         /// </summary>
         public void SetCol()

@@ -197,7 +197,8 @@ namespace Customs.Tests
             {
                 FrmGoods form = Gui.Show(new FrmGoods());
                 MyDataGridView grid = form.Dgv_Goods;
-                Gui.KeyDown(grid, Keys.ShiftKey);
+                // Shift's key-down carries the Shift modifier, as Mono's X11 driver sends it.
+                Gui.KeyDown(grid, Keys.ShiftKey | Keys.Shift);
                 Gui.Click(grid, Gui.Cell(grid, 1, 0));
                 Gui.Click(grid, Gui.Cell(grid, 1, 3));
                 Gui.KeyUp(grid, Keys.ShiftKey);

@@ -234,7 +234,7 @@ namespace MyControls
             }
             // Holding Shift turns on range marking for clicks. The hand cursor shows that this
             // mode is on.
-            if (e.KeyValue == 16)//shift
+            if (e.KeyCode == Keys.ShiftKey)//shift
             {
                 KeyShift = true;
                 this.Cursor = Cursors.Hand;
@@ -244,7 +244,7 @@ namespace MyControls
         protected override void OnKeyUp(KeyEventArgs e)
         {
             // Letting go of Shift clears the anchor, so the next Shift-click starts a new range.
-            if (e.KeyValue == 16)//shift
+            if (e.KeyCode == Keys.ShiftKey)//shift
             {
                 KeyShift = false;
                 this.Cursor = Cursors.Default;

@@ -216,8 +216,11 @@ namespace Customs.Tests
                 DataRowView picked = null;
                 form.Txt_Goods.AfterSelector += (sender, e) => picked = e.Row;
                 form.Txt_Goods.Focus();
-                Gui.Type(form.Txt_Goods, "铝");
+                Gui.Type(form.Txt_Goods, "7");
+                Assert.Equal(3, form.Txt_Goods.Dt.DefaultView.Count);
 
+                // The drop-down is open now, and the box keeps the keys.
+                Gui.Type(form.Txt_Goods, "6");
                 Assert.Single(form.Txt_Goods.Dt.DefaultView);
                 Gui.Press(form.Txt_Goods, Keys.Enter);
                 Assert.Equal("7606", form.Txt_Goods.Text);

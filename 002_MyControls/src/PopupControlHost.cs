@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace MyControls
@@ -34,6 +36,12 @@ namespace MyControls
             Show(control, new Point(0, control.Height));
             if (!openFocused)
             {
+                // Mono's drop-down takes the keyboard when it is shown (ToolStrip.KeyboardActive),
+                // so the control's keys would go to the drop-down: it lets go of it here.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    typeof(ToolStrip).GetProperty("KeyboardActive", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this, false, null);
+                }
                 control.Focus();
             }
         }

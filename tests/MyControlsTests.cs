@@ -150,9 +150,9 @@ namespace Customs.Tests
                 FrmGoods form = Gui.Show(new FrmGoods());
                 Gui.WhenShown<FrmSetCol>(dialog =>
                 {
-                    // Mono's check box cell reads only true and false, not this column's 1 and 0,
-                    // so the box is cleared through its row.
-                    ((DataTable)dialog.MainList.DataSource).Select("Colname='Qty'")[0]["Visible"] = 0;
+                    DataGridView list = dialog.MainList;
+                    int qty = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Colname"].Value.Equals("Qty")).Index;
+                    Gui.Click(list, Gui.Cell(list, list.Columns["Visible"].Index, qty));
                     Gui.Click(dialog, "確定");
                 });
                 Gui.Menu(form.Dgv_Goods, "列表设置");

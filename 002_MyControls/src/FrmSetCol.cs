@@ -136,13 +136,13 @@ namespace MyControls
       // 
       this.ColVisible.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
       this.ColVisible.DataPropertyName = "Visible";
-      this.ColVisible.FalseValue = "0";
+      this.ColVisible.FalseValue = "false";
       this.ColVisible.FillWeight = 40F;
       this.ColVisible.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
       this.ColVisible.HeaderText = "顯示";
       this.ColVisible.Name = "Visible";
       this.ColVisible.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-      this.ColVisible.TrueValue = "1";
+      this.ColVisible.TrueValue = "true";
       this.ColVisible.Width = 50;
       // 
       // ColName
@@ -335,8 +335,8 @@ namespace MyControls
 
       arg_table.Columns.Add("Text", System.Type.GetType("System.String"));
       arg_table.Columns.Add("Colname", System.Type.GetType("System.String"));
-      // The values 1 and 0 match the check box column's TrueValue "1" and FalseValue "0".
-      arg_table.Columns.Add("Visible", System.Type.GetType("System.Decimal"));
+      // A Boolean column, as in FrmSetSort, since the check box cell reads true and false.
+      arg_table.Columns.Add("Visible", System.Type.GetType("System.Boolean"));
       arg_table.Columns.Add("Order", System.Type.GetType("System.Decimal"));
 
       foreach (DataGridViewColumn Col in MyView.Columns) {
@@ -351,7 +351,7 @@ namespace MyControls
           dr = arg_table.NewRow();
           dr["Text"] = str1;
           dr["Colname"] = str2;
-          dr["Visible"] = 1;
+          dr["Visible"] = true;
           // DisplayIndex counts hidden columns too, so Order may have gaps, e.g. 0, 2, 5.
           dr["Order"] = inorder;
           arg_table.Rows.Add(dr);

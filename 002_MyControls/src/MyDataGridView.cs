@@ -160,8 +160,8 @@ namespace MyControls
 
         /// <summary>
         /// Applies the layout that FrmSetCol saves in
-        /// ColSetting\&lt;form name&gt;&lt;grid name&gt;.XML under the startup folder. A Visible of 0
-        /// hides a column, any other value shows it, and Order sets its display position. Columns
+        /// ColSetting\&lt;form name&gt;&lt;grid name&gt;.XML under the startup folder. A Visible of false
+        /// hides a column, true shows it, and Order sets its display position. Columns
         /// with no row keep their state. A missing file does nothing, and
         /// an error stops the work, leaving columns already changed as they are.
         /// </summary>
@@ -184,7 +184,7 @@ namespace MyControls
                     tdr = dt.Select("Colname=" + "'" + colname + "'");
                     if (tdr.Length > 0)
                     {
-                        incol = int.Parse(tdr[0]["Visible"].ToString());
+                        incol = Convert.ToInt32(tdr[0]["Visible"]);
                         if (incol == 0)
                         {
                             dg.Visible = false;

@@ -268,6 +268,7 @@ namespace Customs.Tests
 
                 FrmAbout about = frame.OwnedForms.OfType<FrmAbout>().Single();
                 Assert.Equal("customs", Gui.Named<Label>(about, "Lbl_Name").Text);
+                Assert.Equal("版本 1.0.0", Gui.Named<Label>(about, "Lbl_Version").Text);
                 Assert.Equal("上海示例报关有限公司", Gui.Named<Label>(about, "Lbl_Company").Text);
             });
         }

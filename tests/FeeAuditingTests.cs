@@ -31,6 +31,7 @@ namespace Customs.Tests
             long transit = Insert("bg_guodutingchetuoyun", 301, "3", 0, "T301");
             long import = Insert("bg_jianchijinkouchetuoyun", 301, "0", 0, "T301");
             long export = Insert("bg_jianchichukouchetuoyun", 301, "0", 0, "T301");
+            long seventh = Insert("zyxyjdyzmd", 301, "0", 0, "T301");
             Insert("bg_baoshenweituo", 301, "1", 0, "T301");
             Insert("bg_baoshenweituo", 301, "0", 1, "T301");
             Insert("bg_baoshenweituo", 302, "0", 0, "T301");
@@ -38,7 +39,7 @@ namespace Customs.Tests
 
             DataTable rows = new FeeAuditing().RetrieveRow().Tables[0];
 
-            Assert.Equal(new[] { "2 " + declaration, "3 " + transit, "4 " + import, "5 " + export },
+            Assert.Equal(new[] { "2 " + declaration, "3 " + transit, "4 " + import, "5 " + export, "7 " + seventh },
                 rows.Rows.Cast<DataRow>().Select(r => r["xuanzedanju"] + " " + r["id"]).ToArray());
             Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal("测试单位", r["shenqingdanweimingcheng"]));
         }

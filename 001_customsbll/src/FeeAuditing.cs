@@ -50,8 +50,8 @@ LEFT JOIN di_zhifaxiangminglu c ON UPPER(a.BAOGUANDANWEIBIANMA)=UPPER(c.CODE) WH
 @" SELECT a.*,b.name shenqingdanweimingcheng,c.name baoguandanweimingcheng,'6' as xuanzedanju from bg_kejiancuichuchangjiance a 
 LEFT JOIN di_zhifaxiangminglu b ON UPPER(a.SHENQINGDANWEIBIANMA)=UPPER(b.CODE) LEFT JOIN di_zhifaxiangminglu c ON UPPER(a.SHENQINGDANWEIBIANMA)=UPPER(c.CODE)
 WHERE a.DELETED=0 AND  A.CHEKUSHENHE!='1' AND  A.ORGID=" + Var.Orgid.ToString()+" union all "+ @" 
-SELECT a.*,b.name shenqingdanweimingcheng,c.name baoguandanweimingcheng,'7' as xuanzedanju from  bg_kejiancuichuchangjiance a LEFT JOIN di_zhifaxiangminglu b ON
-UPPER(a.SHENQINGDANWEIBIANMA)=UPPER(b.CODE) LEFT JOIN di_zhifaxiangminglu c ON UPPER(a.SHENQINGDANWEIBIANMA)=UPPER(c.CODE)
+SELECT a.*,b.name shenqingdanweimingcheng,c.name baoguandanweimingcheng,'7' as xuanzedanju from  zyxyjdyzmd a LEFT JOIN di_zhifaxiangminglu b ON
+UPPER(a.SHENQINGDANWEIBIANMA)=UPPER(b.CODE) LEFT JOIN di_zhifaxiangminglu c ON UPPER(a.BAOGUANDANWEIBIANMA)=UPPER(c.CODE)
 WHERE a.DELETED=0 AND  A.CHEKUSHENHE!='1' AND  A.ORGID=" + Var.Orgid.ToString();
             DataSet CurrentDs = new DataSet();
             CurrentDs = op.ReturnDataSet(SQLStr);

@@ -96,23 +96,29 @@ namespace Customs.Tests
             Gui.Run(() =>
             {
                 FrmGoods form = Gui.Show(new FrmGoods());
+                // 数量 as a column the service fills from an INTEGER.
+                form.Dgv_Goods.Columns["Qty"].ValueType = typeof(long);
                 Gui.WhenShown<FrmSetFilter>(dialog =>
                 {
+                    // The first row, with no value, is skipped: the second starts the expression.
+                    Condition(dialog, "品名", "");
                     Condition(dialog, "数量", "30");
+                    Condition(dialog, "品名", "ORE");
+                    dialog.MainList["Relate", 2].Value = "OR";
                     Gui.Click(dialog, "确定");
                 });
                 Gui.Menu(form.Dgv_Goods, "构造查询");
 
-                Assert.Equal("Qty=30", form.Goods.DefaultView.RowFilter);
+                Assert.Equal("Qty=30 or Name='ORE'", form.Goods.DefaultView.RowFilter);
                 Assert.Equal(new[] { "钢管", "铜线" }, Names(form));
 
                 Gui.WhenShown<FrmSetFilter>(dialog => Gui.Click(dialog, "确定"));
-                Assert.Equal("select * from Total where Qty=30", form.Dgv_Goods.ReturnWhere());
+                Assert.Equal("select * from Total where Qty=30 or Name='ORE'", form.Dgv_Goods.ReturnWhere());
             });
         }
 
         [Fact]
-        public void AFilterValueThatIsNotANumberOrADateIsRefused()
+        public void AFilterValueOfTheWrongTypeOrAnUnclosedBracketIsRefused()
         {
             Gui.Run(() =>
             {
@@ -131,10 +137,20 @@ namespace Customs.Tests
                     Assert.True(dialog.Visible);
                     Gui.Click(dialog, "关闭");
                 });
+                Gui.WhenShown<FrmSetFilter>(dialog =>
+                {
+                    Condition(dialog, "数量", "30");
+                    dialog.MainList["LeftKh", 0].Value = "(";
+                    Gui.Click(dialog, "确定");
+                    Assert.True(dialog.Visible);
+                    Gui.Click(dialog, "关闭");
+                });
 
                 Assert.Equal("", form.Dgv_Goods.ReturnWhere());
                 Assert.Equal("", form.Dgv_Goods.ReturnWhere());
-                Assert.Equal(new[] { "值不是数字型!", "值不是日期型!" }, Gui.Messages.ToArray());
+                Gui.Menu(form.Dgv_Goods, "构造查询");
+                Assert.Equal(new[] { "值不是数字型!", "值不是日期型!", "条件表达式有误!" }, Gui.Messages.ToArray());
+                Assert.Equal(4, form.Goods.DefaultView.Count);
             });
         }
 
@@ -235,6 +251,8 @@ namespace Customs.Tests
             {
                 FrmGoods form = Gui.Show(new FrmGoods());
                 form.Txt_Goods.Focus();
+                Gui.Type(form.Txt_Goods, "7*4[");
+                Assert.Empty(form.Txt_Goods.Dt.DefaultView);
                 Gui.Type(form.Txt_Goods, "9999");
                 form.Dgv_Goods.Focus();
                 Gui.Pump();

@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace MyControls
@@ -437,7 +438,9 @@ namespace MyControls
                 // quotes below, in both RowFilter syntax and SQL. For example, O'Brien becomes
                 // 'O''Brien'.
                 value = MainList["Value", i].Value.ToString().Replace("'", "''");
-                relate = MainList["Relate", i].Value.ToString();
+                // Relate holds "AND" or "OR" with no spaces around it, so it is padded here to
+                // " and " or " or ". The first condition kept has nothing before it to link to.
+                relate = sb.Length == 0 ? "" : MainList["Relate", i].Value.ToString().Replace("AND", " and ").Replace("OR", " or ");
                 ColType = MainList["ColType", i].Value.ToString().ToLower();
                 LeftKh = MainList["LeftKh", i].Value.ToString().ToLower();
                 RightKh = MainList["RightKh", i].Value.ToString().ToLower();
@@ -447,15 +450,16 @@ namespace MyControls
                 }
                 // Rows missing a field, an operator or a value are skipped silently rather than
                 // rejected. The relation is only appended along with a kept row, so a skipped row
-                // also drops its link.
+                // also drops its link, and a row after a skipped first row starts the expression.
                 if (colname != "" && operatename != "" && value != "")
                 {
                     // The like operators carry their own spaces, and the value is wrapped as
                     // %value%, so "abc" matches anywhere in the text. This runs before quoting, so
-                    // the % signs end up inside the quotes.
+                    // the % signs end up inside the quotes. A *, % or [ in the value is put in
+                    // brackets, so it matches itself.
                     if (operatename == " like " || operatename == " not like ")
                     {
-                        value = "%" + value + "%";
+                        value = "%" + Regex.Replace(value, @"[*%\[]", "[$0]") + "%";
                     }
                     // ColType is the lower-cased .NET type name taken from the grid column, such
                     // as "string", "datetime", "int32" or "decimal". A type that matches no case
@@ -463,6 +467,7 @@ namespace MyControls
                     switch (ColType)
                     {
                         case "string":
+                        case "boolean":
                             sb.Append(relate + LeftKh + colname + operatename + "'" + value + "'" + RightKh);
                             break;
                         // Dates stay quoted text. Any failed check returns before the XML is
@@ -483,6 +488,10 @@ namespace MyControls
                         // double, or the whole dialog aborts without saving.
                         case "int32":
                         case "decimal":
+                        case "int16":
+                        case "int64":
+                        case "double":
+                        case "single":
                             
                             if (isNum(value))
                             {
@@ -499,9 +508,6 @@ namespace MyControls
                 }
             }
             strWhere = sb.ToString();
-            // Relate holds "AND" or "OR" with no spaces around it. This pads each link so that
-            // "AND" followed by a column name becomes " and " plus the name.
-            strWhere = strWhere.Replace("AND", " and ").Replace("OR", " or ");
 
             // When no row produced a condition, strWhere stays empty. In that case the grid filter
             // is left as it was, and no SELECT is built.
@@ -509,11 +515,20 @@ namespace MyControls
             {
                 // In filter mode the expression is applied straight to the grid's DataTable view,
                 // and strWhere stays a bare condition. Otherwise strWhere becomes a full SELECT
-                // over Total for the caller to run.
+                // over Total for the caller to run. An expression the view refuses, such as a left
+                // bracket with no right one, returns like a failed check above.
                 if (isFilter)
                 {
                     DataTable dt = MyView.DataSource as DataTable;
-                    dt.DefaultView.RowFilter = strWhere;
+                    try
+                    {
+                        dt.DefaultView.RowFilter = strWhere;
+                    }
+                    catch (Exception)
+                    {
+                        MessageBox.Show("条件表达式有误!", "条件设置", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                     
                 }
                 else
@@ -746,8 +761,10 @@ namespace MyControls
         private bool isNum(string arg_data)
         {
             double dou = 0;
-            // Any text that double.TryParse accepts under the current culture counts as numeric.
-            bool result = double.TryParse(arg_data, out dou);
+            // Any text that double.TryParse accepts as a plain number (no thousands separator,
+            // '.' for decimals) counts as numeric, since the text goes unquoted into the
+            // expression.
+            bool result = double.TryParse(arg_data, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out dou);
             return result;
         }
 

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.Text.RegularExpressions;
 
 namespace MyControls
 {
@@ -80,10 +81,16 @@ namespace MyControls
             set
             {
                 // The grid columns are built here from DisplayField, so DisplayField must be set
-                // before Dt. Each assignment of a non-null table creates a new popup and grid.
+                // before Dt. Each assignment of a non-null table creates a new popup and grid, and
+                // disposes the ones before.
                 dt = value;
                 if (value != null)
                 {
+                    if (_PopupControlHost != null)
+                    {
+                        _PopupControlHost.Dispose();
+                        _LookupContext.Dispose();
+                    }
                     _LookupContext = new LookupContext();
                     if (popautosize)
                         _LookupContext.Size = new System.Drawing.Size(this.Size.Width, 136);
@@ -176,9 +183,16 @@ namespace MyControls
         {
             string strFilter = "";
             string[] strs = setFilterCol.Split(new char[] { ',' });
+            // An empty SetFilterCol, kept as "*", filters on every column of Dt.
+            if (setFilterCol == "*" || setFilterCol == "")
+            {
+                strs = new string[dt.Columns.Count];
+                for (int i = 0; i < strs.Length; i++)
+                    strs[i] = "[" + dt.Columns[i].ColumnName + "]";
+            }
             // Single quotes are doubled so the typed text stays inside the RowFilter string
-            // literal.
-            arg_text = arg_text.Replace("'", "''");
+            // literal, and a *, % or [ is put in brackets, so it matches itself.
+            arg_text = Regex.Replace(arg_text.Replace("'", "''"), @"[*%\[]", "[$0]");
             foreach (string str in strs)
             {
                 strFilter += "Convert(" + str + ", 'System.String') like '%" + arg_text + "%' or ";
@@ -263,8 +277,9 @@ namespace MyControls
                 case Keys.Enter:
                     SetData();
                     // After the selection, Enter moves focus on to the next control by sending
-                    // TAB.
-                    SendKeys.Send("{TAB}");
+                    // TAB, when IsEnter is set.
+                    if (isEnter)
+                        SendKeys.Send("{TAB}");
                     break;
                 case Keys.Up:
                     MoveUp();
@@ -374,8 +389,9 @@ namespace MyControls
                 if (e.Button == System.Windows.Forms.MouseButtons.Right)
                 {
                     // An empty context menu replaces the default one, which removes its Paste
-                    // command when IsExists is false.
-                    this.ContextMenu = new System.Windows.Forms.ContextMenu();
+                    // command when IsExists is false. Once in place it is kept.
+                    if (this.ContextMenu == null || this.ContextMenu.MenuItems.Count > 0)
+                        this.ContextMenu = new System.Windows.Forms.ContextMenu();
                 }
             }
             base.OnMouseDown(e);

@@ -119,9 +119,14 @@ namespace Customs.Tests
             Gui.Run(() =>
             {
                 FrmFrame frame = SignIn("admin", "123456");
-                Assert.IsType<UserMyWork>(Module(frame));
+                Control first = Module(frame);
+                Assert.IsType<UserMyWork>(first);
                 Toolbar(frame, "海关管理");
                 Assert.IsType<UserCustoms>(Module(frame));
+                Assert.True(first.IsDisposed);
+                // The to-do buttons name forms of no assembly here: a click opens nothing.
+                Gui.Click(Module(frame), "报关单：退单未领取");
+                Assert.Single(Gui.Named<QQTabControl>(frame, "MyTabList").TabPages);
                 Toolbar(frame, "基础数据");
                 Assert.IsType<UserBaseData>(Module(frame));
                 Assert.Equal("基础数据", Gui.Named<TabPage>(frame, "TabMain").Text);

@@ -604,10 +604,14 @@ namespace customs
                 this.Btn_Close_Click(null, null);
                 return;
             }
-            // The first tab is reused for every module. Its old controls are cleared and a fresh
-            // module control is created on each click, so nothing from the previous module is
-            // kept.
+            // The first tab is reused for every module. Its old controls are disposed and cleared
+            // and a fresh module control is created on each click, so nothing from the previous
+            // module is kept.
             TabMain.Text = sText;
+            foreach (Control module in new System.Collections.ArrayList(TabMain.Controls))
+            {
+                module.Dispose();
+            }
             TabMain.Controls.Clear();
             switch (sText)
             {
@@ -793,7 +797,7 @@ namespace customs
         /// <summary>
         /// The button Tag must be "assembly;form;mode". The type is loaded as assembly + "." +
         /// form, and a mode of "Tab" embeds the form in a tab. Any other mode shows it as a
-        /// separate owned window. An empty Tag does nothing.
+        /// separate owned window. An empty Tag, or one without these three parts, does nothing.
         /// </summary>
         private void ButtonItem_Click(object sender, EventArgs e)
         {
@@ -804,7 +808,7 @@ namespace customs
             string _sArrayType = "";
             _tag = _btn.Tag == null ? "" : _btn.Tag.ToString();
             string[] mcArray = _tag.Split(";".ToCharArray());
-            if (_tag != "")
+            if (mcArray.Length == 3)
             {
                 _assmeblename = mcArray[0];
                 _frmname = mcArray[1];
@@ -848,7 +852,7 @@ namespace customs
             string _sArrayType = "";
             _tag = _btn.Tag == null ? "" : _btn.Tag.ToString();
             string[] mcArray = _tag.Split(";".ToCharArray());
-            if (_tag != "")
+            if (mcArray.Length == 3)
             {
                 _assmeblename = mcArray[0];
                 _frmname = mcArray[1];
@@ -901,8 +905,17 @@ namespace customs
                 try
                 {
                     // The ini file is written only after the image has loaded, so a bad file never
-                    // becomes the saved background.
-                    this.BackgroundImage = new Bitmap(_open.FileName);
+                    // becomes the saved background. The image is copied, so the file is not held
+                    // open, and the one before is disposed.
+                    Image old = this.BackgroundImage;
+                    using (Bitmap file = new Bitmap(_open.FileName))
+                    {
+                        this.BackgroundImage = new Bitmap(file);
+                    }
+                    if (old != null)
+                    {
+                        old.Dispose();
+                    }
                     BaseOp.WriteIniData("Setup", "FrmBackPic", _open.FileName);
                 }
                 catch (Exception)

@@ -291,7 +291,7 @@ namespace customs
             this.NotReturn.Name = "NotReturn";
             this.NotReturn.Size = new Size(185, 21);
             this.NotReturn.TabIndex = 14;
-            this.NotReturn.Tag = "Frm_ExportNotRetrieve";
+            this.NotReturn.Tag = "Frm_ExportNotReturn";
             this.NotReturn.Text = "报关单：退单未领取";
             this.NotReturn.TextAlign = ContentAlignment.MiddleLeft;
             this.NotReturn.UseVisualStyleBackColor = true;

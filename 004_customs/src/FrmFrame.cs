@@ -24,7 +24,7 @@ namespace customs
 		private ToolStripMenuItem Menu_ChangePic;
 		private ToolStripMenuItem Menu_ModifyPwd;
 		private ToolStripMenuItem Menu_SysHelp;
-		private ToolStripSeparator 添加单价ToolStripMenuItem;
+		private ToolStripSeparator toolStripSeparator1;
 		private ToolStripSeparator toolStripSeparator2;
 		private ToolStripMenuItem 信息反馈ToolStripMenuItem;
 		private MyControls.MyColorPanel SysStatus;
@@ -82,7 +82,7 @@ namespace customs
             this.TabMain = new System.Windows.Forms.TabPage();
             this.SysMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.Menu_ChangePic = new System.Windows.Forms.ToolStripMenuItem();
-            this.添加单价ToolStripMenuItem = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.Menu_ModifyPwd = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.信息反馈ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -157,7 +157,7 @@ namespace customs
             // 
             this.SysMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.Menu_ChangePic,
-            this.添加单价ToolStripMenuItem,
+            this.toolStripSeparator1,
             this.Menu_ModifyPwd,
             this.toolStripSeparator2,
             this.信息反馈ToolStripMenuItem,
@@ -172,10 +172,10 @@ namespace customs
             this.Menu_ChangePic.Text = "更换背景(&C)";
             this.Menu_ChangePic.Click += new System.EventHandler(this.Menu_ChangePic_Click);
             // 
-            // 添加单价ToolStripMenuItem
+            // toolStripSeparator1
             // 
-            this.添加单价ToolStripMenuItem.Name = "添加单价ToolStripMenuItem";
-            this.添加单价ToolStripMenuItem.Size = new System.Drawing.Size(115, 6);
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
+            this.toolStripSeparator1.Size = new System.Drawing.Size(115, 6);
             // 
             // Menu_ModifyPwd
             // 
@@ -625,25 +625,25 @@ namespace customs
                     }
                 case "海关管理":
                     {
-                        UserCustoms _userBankManage = new UserCustoms();
-                        _userBankManage.Dock = DockStyle.Fill;
-                        TabMain.Controls.Add(_userBankManage);
+                        UserCustoms _userCustoms = new UserCustoms();
+                        _userCustoms.Dock = DockStyle.Fill;
+                        TabMain.Controls.Add(_userCustoms);
                         MyTabList.SelectTab(TabMain);
                         break;
                     }
                 case "费用管理":
                     {
-                        UserFee _userSaleManage = new UserFee();
-                        _userSaleManage.Dock = DockStyle.Fill;
-                        TabMain.Controls.Add(_userSaleManage);
+                        UserFee _userFee = new UserFee();
+                        _userFee.Dock = DockStyle.Fill;
+                        TabMain.Controls.Add(_userFee);
                         MyTabList.SelectTab(TabMain);
                         break;
                     }
                 case "基础数据":
                     {
-                        UserBaseData _userFeeConfirm = new UserBaseData();
-                        _userFeeConfirm.Dock = DockStyle.Fill;
-                        TabMain.Controls.Add(_userFeeConfirm);
+                        UserBaseData _userBaseData = new UserBaseData();
+                        _userBaseData.Dock = DockStyle.Fill;
+                        TabMain.Controls.Add(_userBaseData);
                         MyTabList.SelectTab(TabMain);
                         break;
                     }
@@ -657,9 +657,9 @@ namespace customs
                     }
                 case "系统设置":
                     {
-                        UserSystem _userBasic = new UserSystem();
-                        _userBasic.Dock = DockStyle.Fill;
-                        TabMain.Controls.Add(_userBasic);
+                        UserSystem _userSystem = new UserSystem();
+                        _userSystem.Dock = DockStyle.Fill;
+                        TabMain.Controls.Add(_userSystem);
                         MyTabList.SelectTab(TabMain);
                         break;
                     }
@@ -805,14 +805,14 @@ namespace customs
             string _tag = "";
             string _assmeblename = "";
             string _frmname = "";
-            string _sArrayType = "";
+            string _mode = "";
             _tag = _btn.Tag == null ? "" : _btn.Tag.ToString();
             string[] mcArray = _tag.Split(";".ToCharArray());
             if (mcArray.Length == 3)
             {
                 _assmeblename = mcArray[0];
                 _frmname = mcArray[1];
-                _sArrayType = mcArray[2];
+                _mode = mcArray[2];
             }
             else
             {
@@ -832,7 +832,7 @@ namespace customs
             Form _form = (Form)_myType.InvokeMember("", BindingFlags.CreateInstance,
             null, null, null);
             this.AddOwnedForm(_form);
-            if (_sArrayType == "Tab")
+            if (_mode == "Tab")
             {
                 Addtab(_form);
             }
@@ -849,14 +849,14 @@ namespace customs
             string _tag = "";
             string _assmeblename = "";
             string _frmname = "";
-            string _sArrayType = "";
+            string _mode = "";
             _tag = _btn.Tag == null ? "" : _btn.Tag.ToString();
             string[] mcArray = _tag.Split(";".ToCharArray());
             if (mcArray.Length == 3)
             {
                 _assmeblename = mcArray[0];
                 _frmname = mcArray[1];
-                _sArrayType = mcArray[2];
+                _mode = mcArray[2];
             }
             else
             {
@@ -873,7 +873,7 @@ namespace customs
             Form _form = (Form)_myType.InvokeMember("", BindingFlags.CreateInstance,
             null, null, null);
             this.AddOwnedForm(_form);
-            if (_sArrayType == "Tab")
+            if (_mode == "Tab")
             {
                 Addtab(_form);
             }

@@ -11,10 +11,10 @@ namespace MyControls
     {
         private System.ComponentModel.IContainer components = null;
         private ContextMenuStrip MyContextMenuStrip;
-        private ToolStripMenuItem ItemCut;
+        private ToolStripMenuItem ItemHide;
         private ToolStripMenuItem ItemCopy;
         private ToolStripMenuItem ItemPase;
-        private ToolStripMenuItem ItemDel;
+        private ToolStripMenuItem ItemSetCol;
         private int IntX;
         private int IntY;
         private ToolStripMenuItem ItemFilter;
@@ -40,9 +40,9 @@ namespace MyControls
             this.MyContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.ItemCopy = new System.Windows.Forms.ToolStripMenuItem();
             this.ItemPase = new System.Windows.Forms.ToolStripMenuItem();
-            this.ItemCut = new System.Windows.Forms.ToolStripMenuItem();
+            this.ItemHide = new System.Windows.Forms.ToolStripMenuItem();
             this.ItemFilter = new System.Windows.Forms.ToolStripMenuItem();
-            this.ItemDel = new System.Windows.Forms.ToolStripMenuItem();
+            this.ItemSetCol = new System.Windows.Forms.ToolStripMenuItem();
             this.ItemSort = new System.Windows.Forms.ToolStripMenuItem();
             this.MyContextMenuStrip.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
@@ -53,9 +53,9 @@ namespace MyControls
             this.MyContextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ItemCopy,
             this.ItemPase,
-            this.ItemCut,
+            this.ItemHide,
             this.ItemFilter,
-            this.ItemDel,
+            this.ItemSetCol,
             this.ItemSort});
             this.MyContextMenuStrip.Name = "MyContextMenuStrip";
             this.MyContextMenuStrip.Size = new System.Drawing.Size(101, 136);
@@ -75,12 +75,12 @@ namespace MyControls
             this.ItemPase.Text = "列粘贴";
             this.ItemPase.Click += new System.EventHandler(this.ItemPase_Click);
             // 
-            // ItemCut
+            // ItemHide
             // 
-            this.ItemCut.Name = "ItemCut";
-            this.ItemCut.Size = new System.Drawing.Size(100, 22);
-            this.ItemCut.Text = "隐藏此列";
-            this.ItemCut.Click += new System.EventHandler(this.ItemCut_Click);
+            this.ItemHide.Name = "ItemHide";
+            this.ItemHide.Size = new System.Drawing.Size(100, 22);
+            this.ItemHide.Text = "隐藏此列";
+            this.ItemHide.Click += new System.EventHandler(this.ItemHide_Click);
             // 
             // ItemFilter
             // 
@@ -89,12 +89,12 @@ namespace MyControls
             this.ItemFilter.Text = "构造查询";
             this.ItemFilter.Click += new System.EventHandler(this.ItemFilter_Click);
             // 
-            // ItemDel
+            // ItemSetCol
             // 
-            this.ItemDel.Name = "ItemDel";
-            this.ItemDel.Size = new System.Drawing.Size(100, 22);
-            this.ItemDel.Text = "列表设置";
-            this.ItemDel.Click += new System.EventHandler(this.ItemDel_Click);
+            this.ItemSetCol.Name = "ItemSetCol";
+            this.ItemSetCol.Size = new System.Drawing.Size(100, 22);
+            this.ItemSetCol.Text = "列表设置";
+            this.ItemSetCol.Click += new System.EventHandler(this.ItemSetCol_Click);
             // 
             // ItemSort
             // 
@@ -180,7 +180,7 @@ namespace MyControls
                 System.Data.DataRow[] tdr = null;
                 foreach (DataGridViewColumn dg in this.Columns)
                 {
-                    colname = (string)dg.Name;
+                    colname = dg.Name;
                     tdr = dt.Select("Colname=" + "'" + colname + "'");
                     if (tdr.Length > 0)
                     {
@@ -292,7 +292,6 @@ namespace MyControls
                     int c = this.HitTest(IntX, IntY).ColumnIndex;
                     string content = this[c, r].FormattedValue.ToString();
                     Clipboard.SetDataObject(content, true);
-                    IDataObject iData = Clipboard.GetDataObject();
                 }
                 catch (Exception)
                 {
@@ -312,7 +311,7 @@ namespace MyControls
             }
             base.OnMouseUp(e);
         }
-        private void ItemCut_Click(object sender, EventArgs e)//隐藏此列
+        private void ItemHide_Click(object sender, EventArgs e)//隐藏此列
         {
             if (this.Rows.Count > 0)
             {
@@ -328,7 +327,7 @@ namespace MyControls
                 }
             }
         }
-        private void ItemDel_Click(object sender, EventArgs e)
+        private void ItemSetCol_Click(object sender, EventArgs e)
         {
             using (FrmSetCol fc = new FrmSetCol(this))
             {

@@ -53,9 +53,7 @@ WHERE a.DELETED=0 AND  A.CHEKUSHENHE!='1' AND  A.ORGID=" + Var.Orgid.ToString()+
 SELECT a.*,b.name shenqingdanweimingcheng,c.name baoguandanweimingcheng,'7' as xuanzedanju from  zyxyjdyzmd a LEFT JOIN di_zhifaxiangminglu b ON
 UPPER(a.SHENQINGDANWEIBIANMA)=UPPER(b.CODE) LEFT JOIN di_zhifaxiangminglu c ON UPPER(a.BAOGUANDANWEIBIANMA)=UPPER(c.CODE)
 WHERE a.DELETED=0 AND  A.CHEKUSHENHE!='1' AND  A.ORGID=" + Var.Orgid.ToString();
-            DataSet CurrentDs = new DataSet();
-            CurrentDs = op.ReturnDataSet(SQLStr);
-            return CurrentDs;
+            return op.ReturnDataSet(SQLStr);
         }
         public DataSet RetrieveRow(string arg_tabname, string arg_where)
         {
@@ -150,9 +148,7 @@ WHERE "
                     + arg_where + " ORDER BY a.id";
                     break;
             }
-            DataSet CurrentDs = new DataSet();
-            CurrentDs = op.ReturnDataSet(SQLStr);
-            return CurrentDs;
+            return op.ReturnDataSet(SQLStr);
         }
         #endregion
         public int Approve(string arg_tabname, long arg_tableid, string arg_approve)  //费用收取人审核

@@ -582,8 +582,8 @@ namespace MyControls
             }
             Mytable.Rows.Add(row);
             this.MainList.Focus();
-            // Column 2 is ColText, so the caret lands on the field picker of the new row.
-            this.MainList.CurrentCell = MainList[2, count];
+            // The caret lands on the field picker of the new row.
+            this.MainList.CurrentCell = MainList["ColText", count];
             // A new row copies the field and operator of the row before it, so only the value has
             // to be typed. The first row keeps the default "=" operator.
             if (this.MainList.Rows.Count > 1)
@@ -725,7 +725,7 @@ namespace MyControls
             // Picking a field resets the operator to "=" and narrows the operator list to
             // operators valid for the new type. This prevents a like from being left on a numeric
             // field.
-            string columnName = MainList.Columns[MainList.CurrentCell.ColumnIndex].Name.ToString().ToLower();
+            string columnName = MainList.Columns[MainList.CurrentCell.ColumnIndex].Name.ToLower();
             if (columnName == "coltext")
             {
                 DataRowView dr = e.Row;
@@ -770,8 +770,7 @@ namespace MyControls
 
         private bool isDatetime(string arg_data)
         {
-            // This starting value is always overwritten by TryParse. Only the bool result is used.
-            DateTime date = DateTime.Parse("9999-01-01");
+            DateTime date;
             bool result = DateTime.TryParse(arg_data, out date);
             return result;
         }

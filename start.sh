@@ -6,9 +6,9 @@ set -u
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 mkdir -p data
-url=$(grep -o 'http://[^"]*' 004_customs/App.config)
+url=$(grep -o 'http://[^"]*' customs/App.config)
 (cd data && exec mono ../stubs/CustomsService/bin/Debug/CustomsService.exe "$url") &
 service=$!
 trap 'kill $service' EXIT
 sleep 1
-mono 004_customs/bin/Debug/customs.exe
+mono customs/bin/Debug/customs.exe
